@@ -164,9 +164,14 @@ namespace 线路防雷计算_规程法
             // Para keeps the raw grid columns X, Y, radius and sag in slots 0-3, with the type
             // flag in slot 4. Para1 holds X, average height, radius in metres and the flag.
             Para = new double[NC, 5];
+            // An empty or non-numeric cell is reported and the form stays open for the fix.
             for (int i = 0; i < NC; i++)
                 for (int j = 1; j < 5; j++)
-                    Para[i, j-1] = Convert.ToDouble(dataGridView1.Rows[i].Cells[j].Value);
+                    if (!double.TryParse(Convert.ToString(dataGridView1.Rows[i].Cells[j].Value), out Para[i, j-1]))
+                    {
+                        MessageBox.Show("第" + (i + 1) + "行的" + dataGridView1.Columns[j].HeaderText + "不是数字，请修改后再提交。");
+                        return;
+                    }
             for (int i = 0; i < NC; i++)
             {
                 // The type column is mapped to a flag: shield wire becomes 0 and phase conductor

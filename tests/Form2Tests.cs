@@ -71,5 +71,30 @@ namespace 线路防雷计算_规程法.Tests
             Assert.Equal(23.4 - 10, form.Para1[2, 1], 9);
             Assert.Equal(1, form.Para1[2, 3]);
         }
+
+        [Fact]
+        public void SubmitWithANonNumericCellReportsItAndKeepsTheFormOpen()
+        {
+            using (Form2 form = new Form2(3, 110, 1))
+            {
+                DataGridView grid = Shown(form);
+                grid.Rows[1].Cells[1].Value = "abc";
+                // The message box waits for the user, so a timer closes it.
+                bool reported = false;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open != form) { reported = true; open.Close(); break; }
+                };
+                timer.Start();
+                Field<Button>(form, "button1").PerformClick();
+                timer.Stop();
+
+                Assert.True(reported);
+                Assert.False(form.IsDisposed);
+                Assert.Null(form.Para1);
+            }
+        }
     }
 }
